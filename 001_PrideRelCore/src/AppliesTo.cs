@@ -1,0 +1,7 @@
+namespace PrideRel.Core
+{
+    public enum AppliesTo
+    {
+        All, New, Existing
+    }
+}

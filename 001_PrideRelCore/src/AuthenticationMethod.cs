@@ -1,0 +1,7 @@
+namespace PrideRel.Core
+{
+    public enum AuthenticationMethod
+    {
+        Twitter,Facebook,All
+    }
+}

@@ -1,0 +1,7 @@
+namespace PrideRel.Core
+{
+    public enum ChangeType
+    {
+        NameChange, DescriptionChange, RequirementChange, EffectChange
+    }
+}

@@ -1,0 +1,7 @@
+namespace PrideRel.Core
+{
+    public enum CharacterStatus
+    {
+        Active, GameEnded, Retired
+    }
+}

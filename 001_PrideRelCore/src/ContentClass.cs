@@ -1,0 +1,7 @@
+namespace PrideRel.Core
+{
+    public enum ContentClass
+    {
+        Postcard, Sidebar, EventConclusion, QualityChange
+    }
+}

@@ -1,0 +1,7 @@
+namespace PrideRel.Core.DataInterfaces
+{
+    public interface IHasName
+    {
+        string Name { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PrideRel.Core
+{
+    public enum InvitationState
+    {
+        Active, Cancelled, Complete
+    }
+}

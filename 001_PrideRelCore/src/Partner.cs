@@ -1,0 +1,8 @@
+namespace PrideRel.Core
+{
+    public enum Partner
+    {
+        SuperRewards = 1,
+        Braintree
+    }
+}

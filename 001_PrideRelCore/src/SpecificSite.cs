@@ -1,0 +1,7 @@
+namespace PrideRel.Core
+{
+    public enum SpecificSite
+    {
+        FallenLondon, StoryNexus, BlackCrown, Gonzalo
+    }
+}

@@ -1,0 +1,6 @@
+namespace PrideRel.Core
+{
+    public class Title : Entity
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace PrideRel.Core
+{
+    public enum ValueNature
+    {
+        General,
+        ChangeBy,
+        SetToExactly
+    }
+}
