@@ -5,6 +5,7 @@ using PrideRel.Core.Arbiters;
 using PrideRel.Core.Enums;
 using PrideRel.Core.Interfaces;
 using PrideRel.Core.QAssoc;
+using PrideRel.Core.QAssoc.BaseClasses;
 using PrideRel.Core.QAssocExtensions;
 using PrideRel.Core.Result;
 using PrideRel.Core.Strategies;

@@ -2,7 +2,6 @@ using System;
 using PrideRel.Core.Interfaces;
 using PrideRel.Core.Provider;
 using PrideRel.Core.Result;
-using PrideRel.Core.Set;
 
 namespace PrideRel.Core
 {

@@ -5,11 +5,7 @@ using PrideRel.Core;
 
 using PrideRel.Core.Interfaces;
 
-using PrideRel.Core.QData;
 
-using PrideRel.Core.Matrix;
-using PrideRel.Core.Matrix.Contracts;
-using PrideRel.Core.Matrix.Contracts.Cargo;
 
 namespace PrideRel.Core
 {

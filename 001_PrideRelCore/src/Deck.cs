@@ -1,9 +1,5 @@
 using PrideRel.Core;
-using PrideRel.Core.QData;
 
-using PrideRel.Core.Matrix;
-using PrideRel.Core.Matrix.Contracts;
-using PrideRel.Core.Matrix.Contracts.Cargo;
 using PrideRel.Core.Enums;
 using PrideRel.Core.Interfaces;
 

@@ -2,11 +2,7 @@ using System;
 
 using PrideRel.Core;
 
-using PrideRel.Core.QData;
 
-using PrideRel.Core.Matrix;
-using PrideRel.Core.Matrix.Contracts;
-using PrideRel.Core.Matrix.Contracts.Cargo;
 
 using PrideRel.Core.Interfaces;
 

@@ -4,11 +4,7 @@ using System;
 using PrideRel.Core;
 using PrideRel.Core.Enums;
 
-using PrideRel.Core.QData;
 
-using PrideRel.Core.Matrix;
-using PrideRel.Core.Matrix.Contracts;
-using PrideRel.Core.Matrix.Contracts.Cargo;
 
 namespace PrideRel.Core
 {  

@@ -1,9 +1,6 @@
 using System.ComponentModel.DataAnnotations;
-using System.Data.Objects.DataClasses;
 using System.Diagnostics.CodeAnalysis;
 using PrideRel.Core.Enums;
-using PrideRel.Core.Exceptions;
-using PrideRel.Core.GameEngine;
 using PrideRel.Core.QAssoc.BaseClasses;
 using PrideRel.Core.Utility;
 

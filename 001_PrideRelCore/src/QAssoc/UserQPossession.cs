@@ -1,4 +1,3 @@
-using System.Data.Objects.DataClasses;
 using PrideRel.Core.Enums;
 using PrideRel.Core.QAssoc.BaseClasses;
 using PrideRel.Core.QAssoc.Interfaces;

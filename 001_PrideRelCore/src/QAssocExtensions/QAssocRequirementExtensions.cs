@@ -72,6 +72,10 @@ namespace PrideRel.Core.QAssocExtensions {
 					return (list.All(qr => qr.SatisfiesMaxLevelRequirement(candidate)));
 		}
 
+		public static T RequireQuality<T>(this IList<T> list, Quality q, int? minLevel) where T : class, IQRequirement, new() {
+			return RequireQuality(list, q, minLevel, null);
+		}
+
 		public static T RequireQuality<T>(this IList<T> list, Quality q, int? minLevel, int? maxLevel) where T : class, IQRequirement, new() {
 			// At most one requirement per quality is allowed, or SingleOrDefault throws.
 			T requirement = list.SingleOrDefault(qa => qa.AssociatedQuality == q);

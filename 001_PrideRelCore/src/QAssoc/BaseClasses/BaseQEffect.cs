@@ -5,7 +5,7 @@ namespace PrideRel.Core.QAssoc.BaseClasses
 	/// <summary>
 	/// Base for effects of qualities, carrying the kind of change.
 	/// </summary>
-	public abstract class BaseQEffect : BaseQExpression
+	public class BaseQEffect : BaseQExpression
     {
 		private ChangeType _changeType;
 
