@@ -40,6 +40,13 @@ namespace PrideRel.Core.QAssocExtensions
             }
             return true;
         }
+        /// <summary>
+        /// Whether the collection holds an entry for the quality.
+        /// </summary>
+        public static bool HasQualityAtAll<T>(this IList<T> list, Quality q) where T : IQAssoc
+        {
+            return list.Any(qa => qa.AssociatedQuality == q);
+        }
         public static bool RemoveAllQualities<T>(this IList<T> list) where T : IQAssoc
         {
             list.Clear();

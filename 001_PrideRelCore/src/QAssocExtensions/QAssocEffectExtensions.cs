@@ -90,6 +90,29 @@ namespace PrideRel.Core.QAssocExtensions
             return list.Any(qa => (qa.AssociatedQuality.Id == id && qa.Level == level));
         }
 
+        /// <summary>
+        /// Whether the possessor's effective level of the quality lies within OnlyIfAtLeast and
+        /// OnlyIfNoMoreThan; a null bound does not limit.
+        /// </summary>
+        public static bool PossessorSatisfiesQualityRanges(this IQEffect qeffect, IPossessesQualities ihq, ref CoreResultInfo result)
+        {
+            int level = ihq.GetEffectiveQualityLevel(qeffect.AssociatedQuality);
+            return (!qeffect.OnlyIfAtLeast.HasValue || level >= qeffect.OnlyIfAtLeast.Value)
+                && (!qeffect.OnlyIfNoMoreThan.HasValue || level <= qeffect.OnlyIfNoMoreThan.Value);
+        }
+
+        /// <summary>
+        /// An effect that names a target quality hands it on to the possession, with its target
+        /// level and completion message.
+        /// </summary>
+        public static void ConferTargetProperties(this IQEffect qeffect, IQPossession qPossession)
+        {
+            if (qeffect.TargetQuality == null) return;
+            qPossession.TargetQuality = qeffect.TargetQuality;
+            qPossession.TargetLevel = qeffect.TargetLevel;
+            qPossession.CompletionMessage = qeffect.CompletionMessage;
+        }
+
         public static CoreResultInfo EnactQualityEffect(this IQEffect qeffect, IPossessesQualities ihq)
         {
             var crr = new CoreResultInfo();

@@ -1,0 +1,9 @@
+namespace PrideRel.Core
+{
+	/// <summary>
+	/// A place in a world.
+	/// </summary>
+	public class Area : Entity
+	{
+	}
+}

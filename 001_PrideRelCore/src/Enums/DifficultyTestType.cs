@@ -1,0 +1,7 @@
+namespace PrideRel.Core.Enums
+{
+    public enum DifficultyTestType
+    {
+        Narrow, Broad
+    }
+}

@@ -1,0 +1,7 @@
+namespace PrideRel.Core.Enums
+{
+    public enum Genre
+    {
+        NotYetSpecified, SF, PostApocalyptic, YouCantLabelMe
+    }
+}

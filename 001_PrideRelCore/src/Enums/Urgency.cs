@@ -1,0 +1,6 @@
+namespace PrideRel.Core.Enums
+{
+    public enum Urgency
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace PrideRel.Core.Interfaces
+{
+    /// <summary>
+    /// Marks an entity whose associations are not cascaded.
+    /// </summary>
+    public interface INoCascade
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace PrideRel.Core.QAssoc.Interfaces
+{
+    public interface IQAssocWithLevel : IQAssoc
+    {
+        int Level { get; set; }
+    }
+}

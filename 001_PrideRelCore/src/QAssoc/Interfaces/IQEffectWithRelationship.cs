@@ -1,0 +1,6 @@
+namespace PrideRel.Core.QAssoc.Interfaces
+{
+    public interface IQEffectWithRelationship : IQEffectBilateral
+    {
+    }
+}

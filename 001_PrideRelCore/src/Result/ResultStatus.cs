@@ -1,0 +1,7 @@
+namespace PrideRel.Core.Result
+{
+    public enum ResultStatus
+    {
+        Success, Failure
+    }
+}

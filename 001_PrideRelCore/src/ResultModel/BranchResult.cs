@@ -1,0 +1,9 @@
+namespace PrideRel.Core.ResultModel
+{
+    /// <summary>
+    /// The outcome of a chosen branch, as ChooseBranchResult carries it.
+    /// </summary>
+    public class BranchResult
+    {
+    }
+}

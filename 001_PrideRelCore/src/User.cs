@@ -1,0 +1,9 @@
+namespace PrideRel.Core
+{
+	/// <summary>
+	/// A player's account.
+	/// </summary>
+	public class User : Entity
+	{
+	}
+}
