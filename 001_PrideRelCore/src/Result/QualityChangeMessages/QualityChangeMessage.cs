@@ -12,7 +12,6 @@ namespace PrideRel.Core.Result.QualityChangeMessages
         /// </summary>
         protected string _shareLink;
         protected string _shareMessage;
-        protected string _combatMessage;
 
 
         public override string ToString()

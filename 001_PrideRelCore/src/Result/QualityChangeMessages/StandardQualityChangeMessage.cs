@@ -36,6 +36,7 @@ namespace PrideRel.Core.Result.QualityChangeMessages
                 {
                     _message = String.Format("{0} 保持不变, 保持 {1}", q.Name, levelBefore);
                     _combatMessage = String.Format("{0} +0 (现在 {1})", q.Name, levelBefore);
+                    return;
                 }
                 else if (levelBefore > 0)
                 {
