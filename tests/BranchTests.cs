@@ -87,10 +87,13 @@ namespace PrideRel.Tests
 		[Fact]
 		public void Follow_FailedRollWithSecondChance_SpendsItStaysAndTheRetryEarnsNoXP()
 		{
+			var wornCharm = Thing(4, "Worn Charm");
+			character.QualitiesPossessedList.Add(new CharacterQPossession { AssociatedQuality = wornCharm, XP = 1 });
 			character.QualitiesPossessedList.AddQuality(charm, 1);
 			Dice.Instance.SetDiceResult(100);
 
-			var result = branch.Follow(character, 0, new[] { 99, charm.Id });
+			// Only a second-chance quality held at level 1 or more is spent.
+			var result = branch.Follow(character, 0, new[] { 99, wornCharm.Id, charm.Id });
 
 			Assert.False(result.Success);
 			Assert.Null(character.CurrentEvent);

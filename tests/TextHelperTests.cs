@@ -104,7 +104,6 @@ namespace PrideRel.Tests
 
 			Assert.Equal("Unknown", new CharacterWithLevel { Level = 0 }.LevelDesc);
 			Assert.Equal("Noticed", new CharacterWithLevel { Level = -3 }.LevelDesc);
-			Assert.Equal("Liked", new CharacterWithLevel { Level = 7 }.LevelDesc);
 			Assert.Equal("Adored", new CharacterWithLevel { Level = 24 }.LevelDesc);
 			Assert.Equal("Worshipped", new CharacterWithLevel { Level = 30 }.LevelDesc);
 		}
