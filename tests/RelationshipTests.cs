@@ -94,6 +94,30 @@ namespace PrideRel.Tests
 		}
 
 		[Fact]
+		public void Mirroring_OnAPyramidQuality_TakesOnlyThePointsThePrimaryGains()
+		{
+			var pyramidSecrets = Ability(7, "Secrets");
+			bob.QualitiesPossessedList.AddQuality(pyramidSecrets, 3);
+			var effects = new List<ActQEffectOnVictor> { new ActQEffectOnVictor { AssociatedQuality = pyramidSecrets, Level = 5, Mirroring = true } };
+
+			effects.EnactBilateralQEffects(ann, bob);
+
+			Assert.Equal(2, ann.GetEffectiveQualityLevel(pyramidSecrets));
+			Assert.Equal(2, bob.GetEffectiveQualityLevel(pyramidSecrets));
+			Assert.Equal(0, bob.QualitiesPossessedList.Single().XP);
+		}
+
+		[Fact]
+		public void Relationship_NotHeld_LoweredOrZeroed_ChangesNothing()
+		{
+			foreach (var result in new[] { Act(ann, bob, -1), Act(ann, null, -1), Act(ann, bob, 0, 0), Act(ann, null, 0, 0) })
+				Assert.Empty(result.GetMessages());
+
+			Assert.Empty(ann.QualitiesPossessedList);
+			Assert.Empty(bob.QualitiesPossessedList);
+		}
+
+		[Fact]
 		public void UnmirroredEffect_IsEnactedOnThePrimaryOnly()
 		{
 			bob.QualitiesPossessedList.AddQuality(secrets, 2);

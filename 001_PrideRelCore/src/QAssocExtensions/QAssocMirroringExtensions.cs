@@ -57,7 +57,7 @@ namespace PrideRel.Core.QAssocExtensions {
                 var qEffectForSecondary = new BaseQEffect()
                     {
                     AssociatedQuality = mirroredQEffect.AssociatedQuality,
-                    Level = -mirroredQEffect.Level,
+                    Level = -actualLevel,
                     OnlyIfAtLeast = mirroredQEffect.OnlyIfAtLeast,
                     OnlyIfNoMoreThan = mirroredQEffect.OnlyIfNoMoreThan
                     };

@@ -33,7 +33,8 @@ namespace PrideRel.Core.QAssocExtensions
                 throw new Exception("quality " + qEffect.AssociatedQuality.Name + " is not relationship capable");
 
             // This is null when the list does not hold the quality yet, so the branches below
-            // check HasQualityAtAll before reading it.
+            // check HasQualityAtAll before reading it, and the method returns before the lines
+            // after them when no branch found or made it.
             var matchingQPossension = (IQPossessionWithRelationship)list.FirstOrDefault(qa => qa.AssociatedQuality == qEffect.AssociatedQuality);
 
             Relationship relToCheck = null;
@@ -170,6 +171,8 @@ namespace PrideRel.Core.QAssocExtensions
                     }
                 }
             }
+
+            if (matchingQPossension == null) return null;
 
             // This holds whatever the branch: the possession level is the highest relationship
             // level, or 0 when no relationships remain. Relationships at 4 and 7 give 7.
