@@ -53,6 +53,10 @@ namespace PrideRel.Tests
 			Assert.Equal("Friendship Bob (0)", Act(ann, bob, 0, 0).GetMessagesAsString());
 			Assert.Empty(FriendshipOf(ann).Relationships);
 			Assert.Equal(0, FriendshipOf(ann).Level);
+
+			Act(ann, bob, -1);
+			Assert.Empty(FriendshipOf(ann).Relationships);
+			Assert.Equal(0, FriendshipOf(ann).Level);
 		}
 
 		[Fact]

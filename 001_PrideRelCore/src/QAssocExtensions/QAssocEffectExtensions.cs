@@ -48,6 +48,7 @@ namespace PrideRel.Core.QAssocExtensions
 				if(level == 0 && !setToExactly.HasValue && String.IsNullOrEmpty(advancedSetTo) && String.IsNullOrEmpty(advancedChangeBy))
                 {
                     list.RemoveQuality(q);
+                    return null;
                 }
 
                 qa.Level = level;

@@ -143,7 +143,7 @@ namespace PrideRel.Core.QAssocExtensions
                                 relToCheck.Level = newlevel;
                             }
                         }
-                        else
+                        else if (qEffect.Level >= 0)
                         {
                             relToCheck = new Relationship
                                          {
