@@ -114,9 +114,9 @@ namespace PrideRel.Core
         }
 
         /// <summary>
-        /// The amount i is added as given, so a negative value would take the quality away instead.
+        /// The level is added as given, so a negative value would take the quality away instead.
         /// </summary>
-        public virtual void AddProduct(Quality product, int i)
+        public virtual void AddProduct(Quality product, int level)
         {
             if (product.AllowedOn == QualityAllowedOn.Unspecified)
                 throw new ArgumentException(String.Format("product ID {0} is allowed on 'Unspecified' and cannot be assigned to a recipe as a product", product.Id));
@@ -124,7 +124,7 @@ namespace PrideRel.Core
             if (product.Nature == Nature.Unspecified)
                 throw new ArgumentException(String.Format("product ID {0} is 'Unspecified' in Nature and cannot be assigned to a recipe as a product", product.Id));
 
-            Produces.SpecifyQualityEffect(product, i);
+            Produces.SpecifyQualityEffect(product, level);
         }
     }
 }

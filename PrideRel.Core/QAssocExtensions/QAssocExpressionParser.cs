@@ -89,9 +89,9 @@ namespace PrideRel.Core.QAssocExtensions {
                 return rgx.Replace(textToReplaceTokensIn, match => {
                     if (match.Groups.Count < 2)
                         return "0";
-                    string qualityIdStr = match.Groups[1].Value.Trim();
+                    string sidesStr = match.Groups[1].Value.Trim();
                     int sides;
-                    if (!int.TryParse(qualityIdStr, out sides)) {
+                    if (!int.TryParse(sidesStr, out sides)) {
                         // cheat and return 0
                         return "0";
                     }

@@ -35,7 +35,7 @@ namespace PrideRel.Core.QAssocExtensions
             // This is null when the list does not hold the quality yet, so the branches below
             // check HasQualityAtAll before reading it, and the method returns before the lines
             // after them when no branch found or made it.
-            var matchingQPossension = (IQPossessionWithRelationship)list.FirstOrDefault(qa => qa.AssociatedQuality == qEffect.AssociatedQuality);
+            var matchingQPossession = (IQPossessionWithRelationship)list.FirstOrDefault(qa => qa.AssociatedQuality == qEffect.AssociatedQuality);
 
             Relationship relToCheck = null;
             if (theObject == null)
@@ -55,10 +55,10 @@ namespace PrideRel.Core.QAssocExtensions
 
                     if (list.HasQualityAtAll(qEffect.AssociatedQuality))
                     {
-                        matchingQPossension.Level = qEffect.SetToExactly.Value;
+                        matchingQPossession.Level = qEffect.SetToExactly.Value;
                         // The setting is applied to the possession and to every relationship.
                         // ToList takes a snapshot before the loop.
-                        matchingQPossension.Relationships.ToList().ForEach(x => x.Level = qEffect.SetToExactly.Value);
+                        matchingQPossession.Relationships.ToList().ForEach(x => x.Level = qEffect.SetToExactly.Value);
                     }
                 }
                 else
@@ -68,7 +68,7 @@ namespace PrideRel.Core.QAssocExtensions
                         // A quality with no cap is treated as capped at int.MaxValue.
                         var cap = qEffect.AssociatedQuality.Cap ?? int.MaxValue;
 
-                        if (qEffect.Level > 0 && matchingQPossension.Level >= cap)
+                        if (qEffect.Level > 0 && matchingQPossession.Level >= cap)
                         {
                             return new QualityCapMessage(qEffect.AssociatedQuality, cap);
                         }
@@ -81,8 +81,8 @@ namespace PrideRel.Core.QAssocExtensions
                         // The level is clamped at zero and then copied to every relationship. For
                         // example, relationships at 5 and 2 with an effect of -3 give 5 - 3 = 2,
                         // and both relationships become 2.
-                        matchingQPossension.Level = Math.Max(matchingQPossension.Level + qEffect.Level, 0);
-                        matchingQPossension.Relationships.ToList().ForEach(x => x.Level = matchingQPossension.Level);
+                        matchingQPossession.Level = Math.Max(matchingQPossession.Level + qEffect.Level, 0);
+                        matchingQPossession.Relationships.ToList().ForEach(x => x.Level = matchingQPossession.Level);
                     }
                 }
             }
@@ -100,10 +100,10 @@ namespace PrideRel.Core.QAssocExtensions
                         // Setting a relationship to zero removes it instead of keeping a zero
                         // entry. Its Level is zeroed after removal so that the returned message
                         // reports 0.
-                        relToCheck = matchingQPossension.Relationships.FirstOrDefault(x => x.Object == theObject);
+                        relToCheck = matchingQPossession.Relationships.FirstOrDefault(x => x.Object == theObject);
                         if (relToCheck != null)
                         {
-                            matchingQPossension.Relationships.Remove(relToCheck);
+                            matchingQPossession.Relationships.Remove(relToCheck);
                             relToCheck.Level = 0;
                         }
                     }
@@ -116,8 +116,8 @@ namespace PrideRel.Core.QAssocExtensions
                         // The cap is checked against the possession level, which is the highest
                         // relationship level, not this relationship's level. With cap 5, A at 5
                         // and B at 1, raising B is refused.
-                        relToCheck = matchingQPossension.Relationships.FirstOrDefault(x => x.Object == theObject);
-                        if (qEffect.Level > 0 && matchingQPossension.Level >= cap)
+                        relToCheck = matchingQPossession.Relationships.FirstOrDefault(x => x.Object == theObject);
+                        if (qEffect.Level > 0 && matchingQPossession.Level >= cap)
                         {
                             return new QualityCapMessage(qEffect.AssociatedQuality, cap);
                         }
@@ -135,7 +135,7 @@ namespace PrideRel.Core.QAssocExtensions
                             var newlevel = Math.Max(relToCheck.Level + qEffect.Level, 0);
                             if (newlevel <= 0)
                             {
-                                matchingQPossension.Relationships.Remove(relToCheck);
+                                matchingQPossession.Relationships.Remove(relToCheck);
                                 relToCheck.Level = 0;
                             }
                             else
@@ -152,14 +152,14 @@ namespace PrideRel.Core.QAssocExtensions
                                              Subject = theSubject,
                                              Object = theObject,
                                          };
-                            matchingQPossension.Relationships.Add(relToCheck);
+                            matchingQPossession.Relationships.Add(relToCheck);
                         }
                     }
                     else if (qEffect.Level >= 0)
                     {
                         // The quality is added at level 0 first. Its real level comes from the
                         // recalculation below.
-                        matchingQPossension = (IQPossessionWithRelationship)list.AddQuality(qEffect.AssociatedQuality, 0);
+                        matchingQPossession = (IQPossessionWithRelationship)list.AddQuality(qEffect.AssociatedQuality, 0);
                         relToCheck = new Relationship
                                      {
                                          Level = qEffect.Level,
@@ -167,22 +167,22 @@ namespace PrideRel.Core.QAssocExtensions
                                          Object = theObject,
                                          AssociatedQuality = qEffect.AssociatedQuality
                                      };
-                        matchingQPossension.Relationships.Add(relToCheck);
+                        matchingQPossession.Relationships.Add(relToCheck);
                     }
                 }
             }
 
-            if (matchingQPossension == null) return null;
+            if (matchingQPossession == null) return null;
 
             // This holds whatever the branch: the possession level is the highest relationship
             // level, or 0 when no relationships remain. Relationships at 4 and 7 give 7.
-            matchingQPossension.Level = matchingQPossension.Relationships.Any()
-                ? matchingQPossension.Relationships.Max(x => x.Level)
+            matchingQPossession.Level = matchingQPossession.Relationships.Any()
+                ? matchingQPossession.Relationships.Max(x => x.Level)
                 : 0;
 
             // This runs only after the final level is settled.
-            qEffect.ConferTargetProperties(matchingQPossension);
-            return new RelationshipQualityChangeMessage(matchingQPossension, relToCheck);
+            qEffect.ConferTargetProperties(matchingQPossession);
+            return new RelationshipQualityChangeMessage(matchingQPossession, relToCheck);
         }
     }
 }

@@ -49,14 +49,14 @@ namespace PrideRel.Core.Result {
 				}
 
 
-				public CoreResultInfo AddMessage(ICoreMessage sam) {
+				public CoreResultInfo AddMessage(ICoreMessage message) {
 			// Null messages are ignored here.
-			if (sam != null) _messages.Add(sam);
+			if (message != null) _messages.Add(message);
 						return this;
 				}
 
-				public CoreResultInfo PrependMessage(ICoreMessage sam) {
-						_messages.Insert(0, sam);
+				public CoreResultInfo PrependMessage(ICoreMessage message) {
+						_messages.Insert(0, message);
 						return this;
 				}
 
@@ -72,13 +72,13 @@ namespace PrideRel.Core.Result {
 						return string.Join(" ", GetSecondaryMessagesAsStrings().ToArray());
 				}
 
-				public CoreResultInfo AddSecondaryMessage(ICoreMessage sam) {
-			if(sam!=null) _secondaryMessages.Add(sam);
+				public CoreResultInfo AddSecondaryMessage(ICoreMessage message) {
+			if(message!=null) _secondaryMessages.Add(message);
 						return this;
 				}
 
-				public CoreResultInfo PrependSecondaryMessage(ICoreMessage sam) {
-						_secondaryMessages.Insert(0, sam);
+				public CoreResultInfo PrependSecondaryMessage(ICoreMessage message) {
+						_secondaryMessages.Insert(0, message);
 						return this;
 				}
 
@@ -123,8 +123,8 @@ namespace PrideRel.Core.Result {
 						var last_fragment_position = _messages.Count - 1;
 						var second_to_last_fragment_position = last_fragment_position - 1;
 						for (var i = 0; i < _messages.Count; i++) {
-								var sam = _messages[i];
-								sb.Append(sam.CombatMessage);
+								var message = _messages[i];
+								sb.Append(message.CombatMessage);
 								if (i == second_to_last_fragment_position) {
 										sb.Append(" and ");
 								} else if (i == last_fragment_position) {

@@ -28,8 +28,8 @@ namespace PrideRel.Core.Utility
 		public static string ShortFormatAsEchoes(int dosh)
 		{
             // Divides by 100 with two decimals: 250 gives "2.50".
-            var powerOfME = Math.Round((dosh / 100.00), 2);
-		    return String.Format("{0:0.00}", powerOfME);
+            var echoes = Math.Round((dosh / 100.00), 2);
+		    return String.Format("{0:0.00}", echoes);
 		}
     }
 }
