@@ -371,8 +371,7 @@ namespace PrideRel.Core
 			// fires on rolls 1-5, about 5%, and 100 or more always fires.
 			int chancePercent = dice.Next(1, 101);
 
-			var eventFires = (chancePercent <= RareDefaultEventChance);
-			return eventFires;
+			return chancePercent <= RareDefaultEventChance;
 
 		}
 
@@ -384,8 +383,7 @@ namespace PrideRel.Core
 			Random dice = new Random();
 			int chancePercent = dice.Next(1, 101);
 
-			var eventFires = (chancePercent <= RareSuccessEventChance);
-			return eventFires;
+			return chancePercent <= RareSuccessEventChance;
 		}
 
 

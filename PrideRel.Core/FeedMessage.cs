@@ -24,9 +24,7 @@ namespace PrideRel.Core
 		public virtual string MessageForLandingPage()
 		{
 			// Strips every '@'; a null Description throws.
-			var cleanString = Description.Replace("@", "");
-
-			return cleanString;
+			return Description.Replace("@", "");
 		}
 
 		public virtual Boolean HasInvitation()

@@ -128,9 +128,7 @@ namespace PrideRel.Core.Strategies
         private int CostForChangeDownOneLevel(IQPossession qp)
         {
             // The cost of the current level minus the XP already held.
-            int costToDecrease = GetCostForIncreaseFromTo(qp.Level - 1, qp.Level, qp.AssociatedQuality.PyramidNumberIncreaseLimit) - qp.XP;
-
-            return costToDecrease;
+            return GetCostForIncreaseFromTo(qp.Level - 1, qp.Level, qp.AssociatedQuality.PyramidNumberIncreaseLimit) - qp.XP;
         }
 
 
